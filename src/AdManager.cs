@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.Advertisements;
+using ChartboostSDK;
 
 public class AdManager : MonoBehaviour
 {
@@ -59,10 +60,12 @@ public class AdManager : MonoBehaviour
     }
     public void ShowBanner()
     {
+        Advertisement.Banner.Show(AndroidBannerID);
         
     }
     public void ShowInterstitial()
     {
+        Advertisement.Show(AndroidInterstitialID);
 
         
     }
@@ -81,6 +84,7 @@ public class AdManager : MonoBehaviour
     }
     public void ShowChartBoost()
     {
+        Chartboost.showInterstitial(CBLocation.Default);
        
     }
 

@@ -21,7 +21,7 @@ public class CarScript : MonoBehaviour
         if (collision.gameObject.tag == "H")
         {
             // Counts once per new contact with an "H"-tagged object, not per frame of touching.
-            GamePlayScript.Instence.Hits++;
+            GamePlay.instance.Hits++;
         }
 
     }
@@ -30,24 +30,24 @@ public class CarScript : MonoBehaviour
     {
         if (other.tag == "Parking")
         {
-            GamePlayScript.Instence.FillBG.SetActive(true);
-            GamePlayScript.Instence.isFill = true;
+            GamePlay.instance.FillBG.SetActive(true);
+            GamePlay.instance.isFill = true;
         }
     }
     private void OnTriggerStay(Collider other)
     {
         if (other.tag == "Parking")
         {
-            if (GamePlayScript.Instence.FillImg.fillAmount < 1f)
+            if (GamePlay.instance.FillImg.fillAmount < 1f)
             {
                 // Fills 2.5 times faster than CarParking: about 200 physics steps from empty.
-                GamePlayScript.Instence.FillImg.fillAmount += 0.005f;
+                GamePlay.instance.FillImg.fillAmount += 0.005f;
             }
             else
             {
-                GamePlayScript.Instence.isComplete = true;
-                GamePlayScript.Instence.FillBG.SetActive(false);
-                GamePlayScript.Instence.FillImg.fillAmount = 0f;
+                GamePlay.instance.isComplete = true;
+                GamePlay.instance.FillBG.SetActive(false);
+                GamePlay.instance.FillImg.fillAmount = 0f;
             }
 
         }
@@ -57,7 +57,7 @@ public class CarScript : MonoBehaviour
         if (other.tag == "Parking")
         {
             // Only stops filling; fillAmount is kept, so re-entering the zone resumes from there.
-            GamePlayScript.Instence.isFill = false;
+            GamePlay.instance.isFill = false;
         }
     }
 }
